@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Pruebas
+{
+    /// <summary>
+    /// Cada prueba trabaja sobre una base nueva, hecha con cavidace.sql en un XDG_CONFIG_HOME
+    /// temporal: en Mono, Interfaz busca la base en $XDG_CONFIG_HOME/cavidace/cavidace.mdb.
+    /// </summary>
+    public abstract class BaseDePruebas
+    {
+        protected BaseDePruebas()
+        {
+            string raiz = Path.Combine(Path.GetTempPath(), "cavidace-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(raiz, "cavidace"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", raiz);
+            Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cavidace.sql")));
+        }
+
+        protected static void Sql(string sql)
+        {
+            string fichero = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "cavidace", "cavidace.mdb");
+            using (SqliteConnection conexion = new SqliteConnection("Data Source=" + fichero))
+            {
+                conexion.Open();
+                using (SqliteCommand comando = new SqliteCommand(sql, conexion))
+                {
+                    comando.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
