@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Controlador;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -19,6 +20,17 @@ namespace Pruebas
             Directory.CreateDirectory(Path.Combine(raiz, "cavidace"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", raiz);
             Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cavidace.sql")));
+        }
+
+        // Una escala con sus 64 ítems; el ítem i recibe la respuesta que da respuesta(i).
+        protected static int NuevaEscala(Func<int, int> respuesta, string nombre = "")
+        {
+            int id = new Escala().Insertar(DateTime.Today, nombre, "");
+            for (int i = 1; i <= 64; i++)
+            {
+                new ResultadosItem().Insertar(id, i, respuesta(i), (i - 1) / 8 + 1);
+            }
+            return id;
         }
 
         protected static void Sql(string sql)

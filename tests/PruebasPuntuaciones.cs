@@ -6,17 +6,6 @@ namespace Pruebas
 {
     public class PruebasPuntuaciones : BaseDePruebas
     {
-        // Una escala con sus 64 ítems; el ítem i recibe la respuesta que da respuesta(i).
-        private static int Escala(Func<int, int> respuesta)
-        {
-            int id = new Escala().Insertar(DateTime.Today, "", "");
-            for (int i = 1; i <= 64; i++)
-            {
-                new ResultadosItem().Insertar(id, i, respuesta(i), (i - 1) / 8 + 1);
-            }
-            return id;
-        }
-
         [Fact]
         public void Insertar_y_responder_items()
         {
@@ -38,7 +27,7 @@ namespace Pruebas
         public void Puntuaciones_baremo_e_indice_de_calidad_de_vida()
         {
             // Nunca, Algunas veces, Frecuentemente, Siempre en ciclo; los múltiplos de 3 son invertidos.
-            int id = Escala(i => (i - 1) % 4 + 1);
+            int id = NuevaEscala(i => (i - 1) % 4 + 1);
 
             Assert.Equal(12, Puntuaciones.GetPuntuacionDirectaTotal(id, 1));
             Assert.Equal(11, Puntuaciones.GetPuntuacionDirectaTotal(id, 8));
@@ -55,9 +44,9 @@ namespace Pruebas
         public void Solo_los_items_respondidos_puntuan_y_cada_clase_suma_aparte()
         {
             // Sólo el ítem 3 (invertido, Nunca = 3) y el 4 (no invertido, Algunas veces = 1).
-            int soloInvertido = Escala(i => i == 3 ? 1 : -1);
-            int soloNoInvertido = Escala(i => i == 4 ? 2 : -1);
-            int ambos = Escala(i => i == 3 ? 1 : i == 4 ? 2 : -1);
+            int soloInvertido = NuevaEscala(i => i == 3 ? 1 : -1);
+            int soloNoInvertido = NuevaEscala(i => i == 4 ? 2 : -1);
+            int ambos = NuevaEscala(i => i == 3 ? 1 : i == 4 ? 2 : -1);
 
             Assert.Equal(3, Puntuaciones.GetPuntuacionDirectaTotal(soloInvertido, 1));
             Assert.Equal(1, Puntuaciones.GetPuntuacionDirectaTotal(soloNoInvertido, 1));
@@ -94,7 +83,7 @@ namespace Pruebas
         public void Una_dimension_sin_items()
         {
             Sql("INSERT INTO dimensiones VALUES (9, 'Sin ítems', 'Black', 9)");
-            int id = Escala(i => 4);
+            int id = NuevaEscala(i => 4);
 
             Assert.Equal(new[] { -1 }, new Dimensiones(9).GetIDsPreguntas());
             Assert.Equal(0, Puntuaciones.GetPuntuacionDirectaTotal(id, 9));
@@ -105,7 +94,7 @@ namespace Pruebas
         public void El_perfil_tiene_una_fila_por_dimension_en_orden()
         {
             Sql("UPDATE dimensiones SET num = 9 - num");
-            int id = Escala(i => 4);
+            int id = NuevaEscala(i => 4);
 
             dsResultadosItem.perfil_cvDataTable perfil = IndiceCalidadVida.GetPerfilCV(id);
             Assert.Equal(8, perfil.Count);

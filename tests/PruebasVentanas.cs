@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Controlador;
+using Windows;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>
+    /// Los trabajos del programa en ventanas reales (bajo Xvfb), desde la ventana principal.
+    /// </summary>
+    public class PruebasVentanas : BaseDePruebas, IDisposable
+    {
+        private readonly frmPrincipal principal = new frmPrincipal();
+        private readonly List<string> mensajes = new List<string>();
+
+        public void Dispose()
+        {
+            this.principal.Dispose();
+        }
+
+        [Fact]
+        public void La_ventana_principal_abre_con_el_listado_de_escalas()
+        {
+            NuevaEscala(i => -1, "Escala A");
+            this.principal.Show();
+            Application.DoEvents();
+
+            DataGridView grd = Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas");
+            Assert.Equal("Escala A", Assert.Single(grd.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+        }
+
+        [Fact]
+        public void Crear_escala()
+        {
+            this.principal.Show();
+            Button crear = Buscar<Button>(this.Hija<frmEscalas>(), "cmdGuardar");
+            this.Respondiendo(DialogResult.Yes, crear.PerformClick);
+
+            Assert.StartsWith("frmEsperando: Escala introducida con éxito", this.mensajes.Single());
+            Escala escala = new Escala(1);
+            Assert.Equal(DateTime.Today, escala.GetFecha().Date);
+            Assert.True(escala.ItemsSinResponder());
+            var sinResponder = new Controlador.dsResultadosItemTableAdapters.resultados_sin_responderTableAdapter();
+            sinResponder.Connection.ConnectionString = Interfaz.GetCadenaConexion("");
+            Assert.Equal(64, sinResponder.GetData(1).Count);
+            Assert.Single(this.principal.MdiChildren.OfType<frmEscala>());
+        }
+
+        [Fact]
+        public void Responder_los_items_de_las_dimensiones()
+        {
+            int id = NuevaEscala(i => -1, "Escala A");
+            this.principal.Show();
+            Clic(Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas"), 0, 3);
+            Buscar<Button>(this.Hija<frmEscala>(), "cmdResponder").PerformClick();
+            frmDimension dimension = this.Hija<frmDimension>();
+            DataGridView grd = Buscar<DataGridView>(dimension, "grdEscalas");
+            Assert.Equal("DETALLES DE LA ESCALA", Buscar<Button>(dimension, "cmdAnterior").Text);
+
+            // Nunca en los 8 ítems: sólo puntúan los invertidos 3 y 6, con 3 cada uno.
+            for (int fila = 0; fila < 8; fila++)
+            {
+                Elegir(grd, fila, "Nunca");
+            }
+            Invocar(grd, "OnClick", EventArgs.Empty);
+            Assert.Equal("6", Buscar<TextBox>(dimension, "txtDirectaTotal").Text);
+            this.Respondiendo(DialogResult.OK, Buscar<Button>(dimension, "button1").PerformClick);
+            Assert.Equal("Se han actualizado los datos con éxito", this.mensajes.Single());
+            Assert.Equal(6, Puntuaciones.GetPuntuacionDirectaTotal(id, 1));
+
+            Buscar<Button>(dimension, "cmdSiguiente").PerformClick();
+            Assert.Equal("Dimensión 2", Buscar<Label>(dimension, "lblDimension").Text);
+            Assert.Equal(9, grd.Rows[0].Cells[1].Value);
+            Elegir(grd, 1, "Siempre");
+            Buscar<Button>(dimension, "cmdAnterior").PerformClick();
+            Assert.Equal("Dimensión 1", Buscar<Label>(dimension, "lblDimension").Text);
+            Assert.Equal("6", Buscar<TextBox>(dimension, "txtDirectaTotal").Text);
+            Assert.Equal(3, Puntuaciones.GetPuntuacionDirectaTotal(id, 2));
+
+            Elegir(grd, 0, "Siempre");
+            this.Respondiendo(DialogResult.Yes, dimension.Close);
+            Assert.Equal("¿Desea guardar los cambios efectuados?", this.mensajes.Last());
+            Assert.Equal(9, Puntuaciones.GetPuntuacionDirectaTotal(id, 1));
+        }
+
+        [Fact]
+        public void Detalles_de_la_escala()
+        {
+            NuevaEscala(i => -1, "Escala A");
+            this.principal.Show();
+            Clic(Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas"), 0, 3);
+            frmEscala detalles = this.Hija<frmEscala>();
+            TextBox nombre = Buscar<TextBox>(detalles, "txtNombre");
+            Assert.Equal("Escala A", nombre.Text);
+            Assert.Equal(DateTime.Today, Buscar<DateTimePicker>(detalles, "dtpFecha").Value);
+
+            nombre.Text = "Escala B";
+            Buscar<TextBox>(detalles, "txtNombrePersona").Text = "Persona B";
+            this.Respondiendo(DialogResult.OK, Buscar<Button>(detalles, "cmdGuardar").PerformClick);
+            Assert.Equal("Se han guardado los datos de la escala", this.mensajes.Single());
+            Assert.Equal("Persona B", new Escala(1).GetNombrePersona());
+
+            this.principal.MainMenuStrip.Items[0].PerformClick();
+            Assert.Equal("Escala B", Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas").Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void Resultados_de_la_escala()
+        {
+            NuevaEscala(i => i == 64 ? -1 : 4);
+            NuevaEscala(i => (i - 1) % 4 + 1);
+            this.principal.Show();
+            DataGridView lista = Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas");
+            this.Respondiendo(DialogResult.OK, () => Clic(lista, 0, 4));
+            Assert.Equal("La escala seleccionada tiene ítems sin responder", this.mensajes.Single());
+            Assert.Empty(this.principal.MdiChildren.OfType<frmResultados>());
+
+            Clic(lista, 1, 4);
+            frmResultados resultados = this.Hija<frmResultados>();
+            DataGridView grd = Buscar<DataGridView>(resultados, "grdResultados");
+            Assert.Equal(8, grd.Rows.Count);
+            Assert.Equal(new object[] { "Dimensión 8", 11, 9, 44 }, grd.Rows[7].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Assert.Equal("79", Buscar<TextBox>(resultados, "txtSuma").Text);
+            Assert.Equal("99", Buscar<TextBox>(resultados, "txtIndice").Text);
+            Assert.Equal("49", Buscar<TextBox>(resultados, "txtPercentil").Text);
+
+            // Desde la última dimensión, el botón siguiente lleva a los resultados.
+            resultados.Close();
+            this.principal.MainMenuStrip.Items[0].PerformClick();
+            Clic(Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas"), 1, 3);
+            Buscar<Button>(this.Hija<frmEscala>(), "cmdResponder").PerformClick();
+            Button siguiente = Buscar<Button>(this.Hija<frmDimension>(), "cmdSiguiente");
+            for (int i = 0; i < 7; i++)
+            {
+                siguiente.PerformClick();
+            }
+            Assert.Equal("RESULTADOS DE LA ESCALA", siguiente.Text);
+            siguiente.PerformClick();
+            Assert.Equal("79", Buscar<TextBox>(this.Hija<frmResultados>(), "txtSuma").Text);
+        }
+
+        [Fact]
+        public void Eliminar_escala()
+        {
+            NuevaEscala(i => -1, "Escala A");
+            NuevaEscala(i => -1, "Escala B");
+            this.principal.Show();
+            DataGridView lista = Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas");
+            this.Respondiendo(DialogResult.No, () => Clic(lista, 0, 5));
+            Assert.Equal(2, lista.Rows.Count);
+
+            this.Respondiendo(DialogResult.Yes, () => Clic(lista, 0, 5));
+            Assert.Equal("¿Desea eliminar la escala", this.mensajes.Last());
+            Assert.Equal("Escala B", Assert.Single(lista.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+            Assert.ThrowsAny<Exception>(() => new Escala(1));
+        }
+
+        private T Hija<T>() where T : Form
+        {
+            Application.DoEvents();
+            return this.principal.MdiChildren.OfType<T>().Single();
+        }
+
+        private static T Buscar<T>(Form formulario, string nombre) where T : Control
+        {
+            return (T)formulario.Controls.Find(nombre, true).Single();
+        }
+
+        // Como el usuario: entra en la celda de la respuesta, elige en la lista y sale de la celda.
+        private static void Elegir(DataGridView grd, int fila, string respuesta)
+        {
+            grd.CurrentCell = grd.Rows[fila].Cells[4];
+            grd.BeginEdit(true);
+            ComboBox lista = (ComboBox)grd.EditingControl;
+            lista.SelectedIndex = lista.FindStringExact(respuesta);
+            grd.EndEdit();
+        }
+
+        private static void Clic(DataGridView grd, int fila, int columna)
+        {
+            Invocar(grd, "OnCellClick", new DataGridViewCellEventArgs(columna, fila));
+        }
+
+        private static void Invocar(Control control, string metodo, EventArgs argumentos)
+        {
+            control.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { argumentos.GetType() }, null).Invoke(control, new object[] { argumentos });
+        }
+
+        // Ejecuta la acción respondiendo a cada MessageBox que se abra; guarda, de cada uno, las
+        // ventanas de espera abiertas y su texto.
+        private void Respondiendo(DialogResult respuesta, Action accion)
+        {
+            using (Timer temporizador = new Timer())
+            {
+                temporizador.Interval = 50;
+                temporizador.Tick += delegate
+                {
+                    foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        string espera = Application.OpenForms.OfType<frmEsperando>().Any() ? "frmEsperando: " : "";
+                        this.mensajes.Add(espera + caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja));
+                        caja.DialogResult = respuesta;
+                    }
+                };
+                temporizador.Start();
+                accion();
+            }
+        }
+    }
+}
