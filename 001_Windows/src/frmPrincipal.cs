@@ -12,16 +12,16 @@ namespace Windows
         public frmPrincipal()
         {
             MenuStrip menu = new MenuStrip();
-            menu.Items.Add("Listado de escalas", null, this.mnuEscalas_Click);
+            menu.Items.Add("Listado de escalas", null, this.AbrirEscalas);
             this.MainMenuStrip = menu;
             this.Controls.Add(menu);
             this.IsMdiContainer = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Text = "CAVIDACE";
-            this.Load += this.mnuEscalas_Click;
+            this.Load += this.AbrirEscalas;
         }
 
-        private void mnuEscalas_Click(object sender, EventArgs e)
+        private void AbrirEscalas(object sender, EventArgs e)
         {
             frmEscalas escalas = new frmEscalas();
             escalas.MdiParent = this;
