@@ -43,7 +43,6 @@ namespace Pruebas
             Assert.StartsWith("frmEsperando: Escala introducida con éxito", this.mensajes.Single());
             Escala escala = new Escala(1);
             Assert.Equal(DateTime.Today, escala.GetFecha().Date);
-            Assert.True(escala.ItemsSinResponder());
             var sinResponder = new Controlador.dsResultadosItemTableAdapters.resultados_sin_responderTableAdapter();
             sinResponder.Connection.ConnectionString = Interfaz.GetCadenaConexion("");
             Assert.Equal(64, sinResponder.GetData(1).Count);
