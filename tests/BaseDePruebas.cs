@@ -33,10 +33,15 @@ namespace Pruebas
             return id;
         }
 
+        // La base de la prueba en curso, donde Interfaz la busca.
+        protected static string Fichero
+        {
+            get { return Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "cavidace", "cavidace.mdb"); }
+        }
+
         protected static void Sql(string sql)
         {
-            string fichero = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "cavidace", "cavidace.mdb");
-            using (SqliteConnection conexion = new SqliteConnection("Data Source=" + fichero))
+            using (SqliteConnection conexion = new SqliteConnection("Data Source=" + Fichero))
             {
                 conexion.Open();
                 using (SqliteCommand comando = new SqliteCommand(sql, conexion))

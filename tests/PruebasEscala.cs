@@ -54,7 +54,7 @@ namespace Pruebas
             Assert.ThrowsAny<Exception>(() => new ResultadosItem(999));
             Assert.False(new ResultadosItem().Actualizar(1));
 
-            File.Delete(Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "cavidace", "cavidace.mdb"));
+            File.Delete(Fichero);
             Assert.Equal(-1, new Escala().Insertar(fecha, "", ""));
             Assert.Equal(-1, new ResultadosItem().Insertar(1, 1, -1, 1));
         }

@@ -70,8 +70,8 @@ namespace Controlador
         protected int Ejecutar(string sql, params object[] valores)
         {
             OleDbCommand comando = this.Comando(sql, valores);
-            ConnectionState estadoPrevio = this.Connection.State;
-            if (estadoPrevio != ConnectionState.Open)
+            bool abrir = this.Connection.State != ConnectionState.Open;
+            if (abrir)
             {
                 this.Connection.Open();
             }
@@ -81,7 +81,7 @@ namespace Controlador
             }
             finally
             {
-                if (estadoPrevio == ConnectionState.Closed)
+                if (abrir)
                 {
                     this.Connection.Close();
                 }
