@@ -75,12 +75,17 @@ namespace Pruebas
             Assert.Equal("Dimensión 2", Buscar<Label>(dimension, "lblDimension").Text);
             Assert.Equal(9, grd.Rows[0].Cells[1].Value);
             Elegir(grd, 1, "Siempre");
+            // Entrar en la celda de un ítem sin responder y salir sin elegir lo deja así, y vacía.
+            Elegir(grd, 0, null);
+            Assert.Equal(new object[] { -1, "" }, new[] { grd.Rows[0].Cells[4].Value, grd.Rows[0].Cells[4].FormattedValue });
             Buscar<Button>(dimension, "cmdAnterior").PerformClick();
             Assert.Equal("Dimensión 1", Buscar<Label>(dimension, "lblDimension").Text);
             Assert.Equal("6", Buscar<TextBox>(dimension, "txtDirectaTotal").Text);
             Assert.Equal(3, Puntuaciones.GetPuntuacionDirectaTotal(id, 2));
 
             Elegir(grd, 0, "Siempre");
+            Elegir(grd, 1, null);
+            Assert.Equal(1, grd.Rows[1].Cells[4].Value);
             this.Respondiendo(DialogResult.Yes, dimension.Close);
             Assert.Equal("¿Desea guardar los cambios efectuados?", this.mensajes.Last());
             Assert.Equal(9, Puntuaciones.GetPuntuacionDirectaTotal(id, 1));
@@ -169,13 +174,17 @@ namespace Pruebas
             return (T)formulario.Controls.Find(nombre, true).Single();
         }
 
-        // Como el usuario: entra en la celda de la respuesta, elige en la lista y sale de la celda.
+        // Como el usuario: entra en la celda de la respuesta, elige en la lista (nada si respuesta
+        // es null) y sale de la celda.
         private static void Elegir(DataGridView grd, int fila, string respuesta)
         {
             grd.CurrentCell = grd.Rows[fila].Cells[4];
             grd.BeginEdit(true);
             ComboBox lista = (ComboBox)grd.EditingControl;
-            lista.SelectedIndex = lista.FindStringExact(respuesta);
+            if (respuesta != null)
+            {
+                lista.SelectedIndex = lista.FindStringExact(respuesta);
+            }
             grd.EndEdit();
         }
 
