@@ -31,6 +31,8 @@ namespace Pruebas
 
             DataGridView grd = Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas");
             Assert.Equal("Escala A", Assert.Single(grd.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+            // El botón Detalles se ve entero, sin cambiar el tamaño de la ventana.
+            Assert.InRange(grd.Columns[3].Width, grd.Rows[0].Cells[3].PreferredSize.Width, int.MaxValue);
         }
 
         [Fact]
