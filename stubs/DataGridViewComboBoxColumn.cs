@@ -42,8 +42,9 @@ namespace System.Windows.Forms
             {
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 ComboBox lista = (ComboBox)this.DataGridView.EditingControl;
-                lista.SelectedIndex = lista.FindStringExact(initialFormattedValue as string);
-                lista.SelectedIndex = lista.FindStringExact(initialFormattedValue as string);
+                int indice = lista.FindStringExact(initialFormattedValue as string);
+                lista.SelectedIndex = indice;
+                lista.SelectedIndex = indice;
             }
 
             // La propiedad 'hacia' del elemento de la lista cuya propiedad 'desde' vale 'clave'.
