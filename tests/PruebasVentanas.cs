@@ -39,15 +39,22 @@ namespace Pruebas
         public void Crear_escala()
         {
             this.principal.Show();
-            Button crear = Buscar<Button>(this.Hija<frmEscalas>(), "cmdGuardar");
-            this.Respondiendo(DialogResult.Yes, crear.PerformClick);
+            frmEscalas listado = this.Hija<frmEscalas>();
+            Button crear = Buscar<Button>(listado, "cmdGuardar");
+            // Con No, la nueva escala aparece en el listado, que empezó vacío, con el botón Detalles entero.
+            this.Respondiendo(DialogResult.No, crear.PerformClick);
+            DataGridView grd = Buscar<DataGridView>(listado, "grdEscalas");
+            Assert.Equal(1, Assert.Single(grd.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+            Assert.InRange(grd.Columns[3].Width, grd.Rows[0].Cells[3].PreferredSize.Width, int.MaxValue);
 
-            Assert.StartsWith("frmEsperando: Escala introducida con éxito", this.mensajes.Single());
-            Escala escala = new Escala(1);
+            this.Respondiendo(DialogResult.Yes, crear.PerformClick);
+            Assert.All(this.mensajes, m => Assert.StartsWith("frmEsperando: Escala introducida con éxito", m));
+            Assert.Equal(2, this.mensajes.Count);
+            Escala escala = new Escala(2);
             Assert.Equal(DateTime.Today, escala.GetFecha().Date);
             var sinResponder = new Controlador.dsResultadosItemTableAdapters.resultados_sin_responderTableAdapter();
             sinResponder.Connection.ConnectionString = Interfaz.GetCadenaConexion("");
-            Assert.Equal(64, sinResponder.GetData(1).Count);
+            Assert.Equal(64, sinResponder.GetData(2).Count);
             Assert.Single(this.principal.MdiChildren.OfType<frmEscala>());
         }
 
