@@ -56,6 +56,13 @@ namespace Pruebas
             sinResponder.Connection.ConnectionString = Interfaz.GetCadenaConexion("");
             Assert.Equal(64, sinResponder.GetData(2).Count);
             Assert.Single(this.principal.MdiChildren.OfType<frmEscala>());
+
+            // Si falla la inserción de un ítem, la escala no se da de alta.
+            this.principal.MainMenuStrip.Items[0].PerformClick();
+            Sql("CREATE TRIGGER fallo BEFORE INSERT ON resultados_item WHEN NEW.idpregunta = 40 BEGIN SELECT RAISE(ABORT, 'fallo'); END");
+            this.Respondiendo(DialogResult.OK, Buscar<Button>(this.Hija<frmEscalas>(), "cmdGuardar").PerformClick);
+            Assert.Equal("frmEsperando: No se ha podido dar de alta la escala", this.mensajes.Last());
+            Assert.ThrowsAny<Exception>(() => new Escala(3));
         }
 
         [Fact]
@@ -87,6 +94,13 @@ namespace Pruebas
             // Entrar en la celda de un ítem sin responder y salir sin elegir lo deja así, y vacía.
             Elegir(grd, 0, null);
             Assert.Equal(new object[] { -1, "" }, new[] { grd.Rows[0].Cells[4].Value, grd.Rows[0].Cells[4].FormattedValue });
+            // Si no se puede guardar, se sigue en la dimensión con las respuestas dadas.
+            Sql("CREATE TRIGGER fallo BEFORE UPDATE ON resultados_item BEGIN SELECT RAISE(ABORT, 'base bloqueada'); END");
+            this.Respondiendo(DialogResult.OK, Buscar<Button>(dimension, "cmdSiguiente").PerformClick);
+            Assert.EndsWith("base bloqueada", this.mensajes.Last());
+            Assert.Equal("Dimensión 2", Buscar<Label>(dimension, "lblDimension").Text);
+            Assert.Equal(4, grd.Rows[1].Cells[4].Value);
+            Sql("DROP TRIGGER fallo");
             Buscar<Button>(dimension, "cmdAnterior").PerformClick();
             Assert.Equal("Dimensión 1", Buscar<Label>(dimension, "lblDimension").Text);
             Assert.Equal("6", Buscar<TextBox>(dimension, "txtDirectaTotal").Text);
@@ -141,19 +155,23 @@ namespace Pruebas
             Assert.Equal("99", Buscar<TextBox>(resultados, "txtIndice").Text);
             Assert.Equal("49", Buscar<TextBox>(resultados, "txtPercentil").Text);
 
-            // Desde la última dimensión, el botón siguiente lleva a los resultados.
+            // Desde la última dimensión, el botón siguiente guarda el último ítem respondido y lleva
+            // a los resultados.
             resultados.Close();
             this.principal.MainMenuStrip.Items[0].PerformClick();
-            Clic(Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas"), 1, 3);
+            Clic(Buscar<DataGridView>(this.Hija<frmEscalas>(), "grdEscalas"), 0, 3);
             Buscar<Button>(this.Hija<frmEscala>(), "cmdResponder").PerformClick();
             Button siguiente = Buscar<Button>(this.Hija<frmDimension>(), "cmdSiguiente");
+            // Como el clic del usuario, cada pulsación lleva el foco al botón.
             for (int i = 0; i < 7; i++)
             {
+                siguiente.Select();
                 siguiente.PerformClick();
             }
             Assert.Equal("RESULTADOS DE LA ESCALA", siguiente.Text);
-            siguiente.PerformClick();
-            Assert.Equal("79", Buscar<TextBox>(this.Hija<frmResultados>(), "txtSuma").Text);
+            Elegir(Buscar<DataGridView>(this.Hija<frmDimension>(), "grdEscalas"), 7, "Siempre");
+            this.Respondiendo(DialogResult.Cancel, siguiente.PerformClick);
+            Assert.Equal("103", Buscar<TextBox>(this.Hija<frmResultados>(), "txtSuma").Text);
         }
 
         [Fact]

@@ -114,14 +114,12 @@ namespace Windows
             {
                 if (ValidarFilas())
                 {
-                    // The results form opens only when the whole scale is answered. Otherwise the
-                    // message is shown and this form closes without saving here; FormClosing still
-                    // offers to save any pending changes.
-                    if (!escala.ItemsSinResponder())
+                    // The answers are saved first, so the check and frmResultados read the ones just
+                    // entered. The results form opens only when the save works and the whole scale
+                    // is answered. Otherwise the message is shown and this form closes; FormClosing
+                    // still offers to save any pending changes.
+                    if (AlmacenarDatos() && !escala.ItemsSinResponder())
                     {
-                        // The save happens before opening frmResultados so the results read the
-                        // answers just entered.
-                        AlmacenarDatos();
                         frmResultados form = new frmResultados(this.idescala);
                         form.MdiParent = this.MdiParent;
                         this.Visible = false;
@@ -143,12 +141,14 @@ namespace Windows
             {
                 if (this.ValidarFilas())
                 {
-                    // The id is moved before saving and reloading. The rows still in the DataSet
-                    // belong to the old dimension, so AlmacenarDatos saves them, and CargarDatos
-                    // then refills for the new id. This assumes consecutive dimension ids.
-                    this.iddimension = this.iddimension + 1;
-                    this.AlmacenarDatos();
-                    this.CargarDatos();
+                    // The rows in the DataSet are saved first. Only if that works are the id moved
+                    // and the grid refilled for the new one; otherwise the form stays on this
+                    // dimension with the answers entered. This assumes consecutive dimension ids.
+                    if (this.AlmacenarDatos())
+                    {
+                        this.iddimension = this.iddimension + 1;
+                        this.CargarDatos();
+                    }
                 }
                 else
                 { 
@@ -177,11 +177,13 @@ namespace Windows
             }
             else
             {
-                // This uses the same order as the forward step: change the id, save the rows
-                // currently loaded, then refill for the previous dimension.
-                this.iddimension = this.iddimension - 1;
-                this.AlmacenarDatos();
-                this.CargarDatos();
+                // Like the forward step: save the rows currently loaded and, only if that works,
+                // change the id and refill for the previous dimension.
+                if (this.AlmacenarDatos())
+                {
+                    this.iddimension = this.iddimension - 1;
+                    this.CargarDatos();
+                }
             }
         }
 
@@ -298,7 +300,7 @@ namespace Windows
             try
             {
                 // If validation of the focused control fails, nothing is written and false is
-                // returned. Callers that navigate ignore this result.
+                // returned.
                 if (this.Validate())
                 {
                     this.bsItems.EndEdit();

@@ -95,10 +95,9 @@ namespace Windows {
                 // The scale is created with only the current date; both text fields are empty.
                 int id = escala.Insertar(DateTime.Now, String.Empty, String.Empty.Trim());
 
-                if (id != -1) {
-                    // Inserto todas las preguntas vacías de modo que si hay fallo, el valor será -1
-                    IntroducirPreguntas(id);
-
+                // Inserto todas las preguntas vacías de modo que si hay fallo, el valor será -1;
+                // si falla alguna inserción, la escala no queda dada de alta
+                if (id != -1 && IntroducirPreguntas(id)) {
                     // Preguntar si se quiere ir a el formulario de la escala
                     DialogResult result = MessageBox.Show("Escala introducida con éxito" + Environment.NewLine +
                         "¿Quiere ir a los detalles de la escala?",
@@ -115,6 +114,10 @@ namespace Windows {
                     // refilled on a closed form.
                     CargarDatos();
                 } else {
+                    // La escala que se quedó sin todas sus preguntas se elimina
+                    if (id != -1) {
+                        new Escala(id).Eliminar();
+                    }
                     MessageBox.Show("No se ha podido dar de alta la escala",
                         "Error al introducir la escala"
                         , MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -194,9 +197,12 @@ namespace Windows {
                         int id = Convert.ToInt32(grdEscalas.Rows[e.RowIndex].Cells[0].Value);
                         Escala escala = new Escala(id);
                         // The list is refilled only when the delete reports success; otherwise the
-                        // row stays shown with no message.
+                        // row stays shown and an error message says so.
                         if (escala.Eliminar()) {
                             CargarDatos();
+                        } else {
+                            MessageBox.Show("No se ha podido eliminar la escala", "Error al eliminar la escala",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     
