@@ -83,7 +83,7 @@ namespace Pruebas
             }
             Invocar(grd, "OnClick", EventArgs.Empty);
             Assert.Equal("6", Buscar<TextBox>(dimension, "txtDirectaTotal").Text);
-            this.Respondiendo(DialogResult.OK, Buscar<Button>(dimension, "button1").PerformClick);
+            this.Respondiendo(DialogResult.OK, Buscar<Button>(dimension, "cmdGuardar").PerformClick);
             Assert.Equal("Se han actualizado los datos con éxito", this.mensajes.Single());
             Assert.Equal(6, Puntuaciones.GetPuntuacionDirectaTotal(id, 1));
 

@@ -27,15 +27,15 @@ namespace Windows
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.cmdAnterior = new System.Windows.Forms.Button();
             this.cmdSiguiente = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdGuardar = new System.Windows.Forms.Button();
             this.linkPuntuacionDirectaTotal = new System.Windows.Forms.LinkLabel();
             this.txtDirectaTotal = new System.Windows.Forms.TextBox();
             this.grdEscalas = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.idpreguntaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.idDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.numitemDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.idescalaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.idrespuestaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.textopreguntaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.idrespuestaDataGridViewComboBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.iddimensionDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.numeropreguntaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.textorespuestaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -86,7 +86,7 @@ namespace Windows
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.Controls.Add(this.cmdAnterior, 0, 5);
             this.tableLayoutPanel1.Controls.Add(this.cmdSiguiente, 1, 5);
-            this.tableLayoutPanel1.Controls.Add(this.button1, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.cmdGuardar, 0, 4);
             this.tableLayoutPanel1.Controls.Add(this.linkPuntuacionDirectaTotal, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.txtDirectaTotal, 1, 3);
             this.tableLayoutPanel1.Controls.Add(this.grdEscalas, 0, 1);
@@ -127,17 +127,17 @@ namespace Windows
             this.cmdSiguiente.UseVisualStyleBackColor = true;
             this.cmdSiguiente.Click += new System.EventHandler(this.cmdSiguiente_Click);
             // 
-            // button1
+            // cmdGuardar
             // 
-            this.tableLayoutPanel1.SetColumnSpan(this.button1, 2);
-            this.button1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.button1.Location = new System.Drawing.Point(3, 374);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(923, 44);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "GUARDAR";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.tableLayoutPanel1.SetColumnSpan(this.cmdGuardar, 2);
+            this.cmdGuardar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdGuardar.Location = new System.Drawing.Point(3, 374);
+            this.cmdGuardar.Name = "cmdGuardar";
+            this.cmdGuardar.Size = new System.Drawing.Size(923, 44);
+            this.cmdGuardar.TabIndex = 5;
+            this.cmdGuardar.Text = "GUARDAR";
+            this.cmdGuardar.UseVisualStyleBackColor = true;
+            this.cmdGuardar.Click += new System.EventHandler(this.cmdGuardar_Click);
             // 
             // linkPuntuacionDirectaTotal
             // 
@@ -152,7 +152,7 @@ namespace Windows
             this.linkPuntuacionDirectaTotal.Text = "Puntuación directa total";
             this.linkPuntuacionDirectaTotal.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.ttActualizarPuntuación.SetToolTip(this.linkPuntuacionDirectaTotal, "Actualizar puntuación directa total");
-            this.linkPuntuacionDirectaTotal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPuntuacionDirectaTotal_LinkClicked_1);
+            this.linkPuntuacionDirectaTotal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkPuntuacionDirectaTotal_LinkClicked);
             // 
             // txtDirectaTotal
             // 
@@ -172,11 +172,11 @@ namespace Windows
             this.grdEscalas.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.grdEscalas.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdEscalas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn1,
-            this.idpreguntaDataGridViewTextBoxColumn,
+            this.idDataGridViewTextBoxColumn,
+            this.numitemDataGridViewTextBoxColumn,
             this.idescalaDataGridViewTextBoxColumn,
-            this.dataGridViewTextBoxColumn2,
-            this.idrespuestaDataGridViewTextBoxColumn,
+            this.textopreguntaDataGridViewTextBoxColumn,
+            this.idrespuestaDataGridViewComboBoxColumn,
             this.iddimensionDataGridViewTextBoxColumn,
             this.numeropreguntaDataGridViewTextBoxColumn,
             this.textorespuestaDataGridViewTextBoxColumn,
@@ -196,23 +196,23 @@ namespace Windows
             this.grdEscalas.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grdEscalas_DataError);
             this.grdEscalas.Click += new System.EventHandler(this.grdEscalas_Click);
             // 
-            // dataGridViewTextBoxColumn1
+            // idDataGridViewTextBoxColumn
             // 
-            this.dataGridViewTextBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "Id";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Id";
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.Visible = false;
+            this.idDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.idDataGridViewTextBoxColumn.DataPropertyName = "Id";
+            this.idDataGridViewTextBoxColumn.HeaderText = "Id";
+            this.idDataGridViewTextBoxColumn.Name = "idDataGridViewTextBoxColumn";
+            this.idDataGridViewTextBoxColumn.Visible = false;
             // 
-            // idpreguntaDataGridViewTextBoxColumn
+            // numitemDataGridViewTextBoxColumn
             // 
-            this.idpreguntaDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.idpreguntaDataGridViewTextBoxColumn.DataPropertyName = "num_item";
+            this.numitemDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.numitemDataGridViewTextBoxColumn.DataPropertyName = "num_item";
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.idpreguntaDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle1;
-            this.idpreguntaDataGridViewTextBoxColumn.HeaderText = "Item";
-            this.idpreguntaDataGridViewTextBoxColumn.Name = "idpreguntaDataGridViewTextBoxColumn";
-            this.idpreguntaDataGridViewTextBoxColumn.Width = 64;
+            this.numitemDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle1;
+            this.numitemDataGridViewTextBoxColumn.HeaderText = "Item";
+            this.numitemDataGridViewTextBoxColumn.Name = "numitemDataGridViewTextBoxColumn";
+            this.numitemDataGridViewTextBoxColumn.Width = 64;
             // 
             // idescalaDataGridViewTextBoxColumn
             // 
@@ -222,31 +222,31 @@ namespace Windows
             this.idescalaDataGridViewTextBoxColumn.Visible = false;
             this.idescalaDataGridViewTextBoxColumn.Width = 88;
             // 
-            // dataGridViewTextBoxColumn2
+            // textopreguntaDataGridViewTextBoxColumn
             // 
-            this.dataGridViewTextBoxColumn2.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.dataGridViewTextBoxColumn2.DataPropertyName = "texto_pregunta";
+            this.textopreguntaDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.textopreguntaDataGridViewTextBoxColumn.DataPropertyName = "texto_pregunta";
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewTextBoxColumn2.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridViewTextBoxColumn2.HeaderText = "Pregunta";
-            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.textopreguntaDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle2;
+            this.textopreguntaDataGridViewTextBoxColumn.HeaderText = "Pregunta";
+            this.textopreguntaDataGridViewTextBoxColumn.Name = "textopreguntaDataGridViewTextBoxColumn";
+            this.textopreguntaDataGridViewTextBoxColumn.ReadOnly = true;
             // 
-            // idrespuestaDataGridViewTextBoxColumn
+            // idrespuestaDataGridViewComboBoxColumn
             // 
-            this.idrespuestaDataGridViewTextBoxColumn.AutoComplete = false;
-            this.idrespuestaDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.idrespuestaDataGridViewTextBoxColumn.DataPropertyName = "idrespuesta";
-            this.idrespuestaDataGridViewTextBoxColumn.DataSource = this.bsRespuestasPosibles;
-            this.idrespuestaDataGridViewTextBoxColumn.DisplayMember = "texto";
-            this.idrespuestaDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.idrespuestaDataGridViewTextBoxColumn.DropDownWidth = 3;
-            this.idrespuestaDataGridViewTextBoxColumn.HeaderText = "Respuesta";
-            this.idrespuestaDataGridViewTextBoxColumn.Name = "idrespuestaDataGridViewTextBoxColumn";
-            this.idrespuestaDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.idrespuestaDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.idrespuestaDataGridViewTextBoxColumn.ValueMember = "Id";
-            this.idrespuestaDataGridViewTextBoxColumn.Width = 101;
+            this.idrespuestaDataGridViewComboBoxColumn.AutoComplete = false;
+            this.idrespuestaDataGridViewComboBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.idrespuestaDataGridViewComboBoxColumn.DataPropertyName = "idrespuesta";
+            this.idrespuestaDataGridViewComboBoxColumn.DataSource = this.bsRespuestasPosibles;
+            this.idrespuestaDataGridViewComboBoxColumn.DisplayMember = "texto";
+            this.idrespuestaDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.idrespuestaDataGridViewComboBoxColumn.DropDownWidth = 3;
+            this.idrespuestaDataGridViewComboBoxColumn.HeaderText = "Respuesta";
+            this.idrespuestaDataGridViewComboBoxColumn.Name = "idrespuestaDataGridViewComboBoxColumn";
+            this.idrespuestaDataGridViewComboBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.idrespuestaDataGridViewComboBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.idrespuestaDataGridViewComboBoxColumn.ValueMember = "Id";
+            this.idrespuestaDataGridViewComboBoxColumn.Width = 101;
             // 
             // iddimensionDataGridViewTextBoxColumn
             // 
@@ -325,13 +325,6 @@ namespace Windows
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.DataGridView grdEscalas;
-        private System.Windows.Forms.DataGridViewTextBoxColumn idDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn preguntasiddimensionDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn idverdadDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn resultadositemidpreguntaDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn resultadositemiddimensionDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn textopreguntaDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn expr1DataGridViewTextBoxColumn;
         private System.Windows.Forms.BindingSource bsItems;
         private Controlador.dsResultadosItem dsResultadosItem;
         private Controlador.dsResultadosItemTableAdapters.vista_resultados_itemsTableAdapter vista_resultados_itemsTableAdapter;
@@ -340,11 +333,11 @@ namespace Windows
         private Controlador.dsRespuestasPosiblesTableAdapters.respuestas_posibles_itemTableAdapter respuestas_posibles_itemTableAdapter;
         private System.Windows.Forms.Button cmdSiguiente;
         private System.Windows.Forms.TextBox txtDirectaTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn idpreguntaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn idDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn numitemDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn idescalaDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-        private System.Windows.Forms.DataGridViewComboBoxColumn idrespuestaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn textopreguntaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewComboBoxColumn idrespuestaDataGridViewComboBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn iddimensionDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn numeropreguntaDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn textorespuestaDataGridViewTextBoxColumn;
@@ -353,7 +346,7 @@ namespace Windows
         private System.Windows.Forms.LinkLabel linkPuntuacionDirectaTotal;
         private System.Windows.Forms.ToolTip ttActualizarPuntuación;
         private System.Windows.Forms.Button cmdAnterior;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdGuardar;
         private System.Windows.Forms.Label lblDimension;
     }
 }

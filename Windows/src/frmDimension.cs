@@ -206,11 +206,11 @@ namespace Windows
                     // Column 1 is bound to num_item, so the question's item number is the key used
                     // to look up whether it is reverse-scored. A null cell throws here, and the
                     // catch below then blanks the total rather than showing a partial sum.
-                    int idPregunta = int.Parse(grdEscalas.Rows[i].Cells[1].Value.ToString());
+                    int numItem = int.Parse(grdEscalas.Rows[i].Cells[1].Value.ToString());
                     // Reverse-scored questions swap the weights. "Nunca" gives 3 and "Siempre"
                     // gives 0, so the answers Nunca, Algunas veces, Siempre on reversed questions
                     // add 3 + 2 + 0 = 5.
-                    if(Controlador.Preguntas.GetValorInvertido(idPregunta))
+                    if(Controlador.Preguntas.GetValorInvertido(numItem))
                     {
                         // This matches on the text shown in the combo cell (column 4,
                         // DisplayMember "texto"), not on the stored idrespuesta. Renaming an
@@ -333,7 +333,7 @@ namespace Windows
         }
 
         //Actualiza la puntuación
-        private void linkPuntuacionDirectaTotal_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkPuntuacionDirectaTotal_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ActualizarContador();
         }
@@ -343,7 +343,7 @@ namespace Windows
             ActualizarContador();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdGuardar_Click(object sender, EventArgs e)
         {
             if(this.AlmacenarDatos())
             {

@@ -43,9 +43,9 @@ namespace Windows {
 
         
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void cmdGuardar_Click(object sender, EventArgs e) {
             GuardarNuevaEscala();
-        } // button1_Click
+        } // cmdGuardar_Click
 
         /// <summary>
         /// Introduce los ids de las preguntas de cada dimensión con el id de la escala en la tabla resultados_item
@@ -386,7 +386,7 @@ namespace Windows {
             this.cmdGuardar.TabIndex = 1;
             this.cmdGuardar.Text = "Crear Escala";
             this.cmdGuardar.UseVisualStyleBackColor = true;
-            this.cmdGuardar.Click += new System.EventHandler(this.button1_Click);
+            this.cmdGuardar.Click += new System.EventHandler(this.cmdGuardar_Click);
             // 
             // label1
             // 
