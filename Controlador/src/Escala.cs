@@ -12,7 +12,7 @@ namespace Controlador
         dsEscalas.escalasRow datos;
         Controlador.dsEscalasTableAdapters.escalasTableAdapter q = new Controlador.dsEscalasTableAdapters.escalasTableAdapter();
 
-        private long idescala;
+        private int idescala;
 
         public Escala()
         {
@@ -43,7 +43,7 @@ namespace Controlador
                 // True when the resultados_sin_responder query returns any row for this scale. Any
                 // failure, including a database error, also yields false, the same as all items
                 // answered.
-                if (q.GetData(int.Parse(idescala.ToString())).Count > 0)
+                if (q.GetData(idescala).Count > 0)
                 {
                     return true;
                 }
@@ -87,8 +87,7 @@ namespace Controlador
                 q.Insertar(fecha, nombre, nombre_persona);
                 // The new id is read back with GetDataByLastID after the insert. If either step
                 // throws, the result is -1.
-                int ultimoID = int.Parse(q.GetDataByLastID()[0].Id.ToString());
-                return ultimoID;
+                return q.GetDataByLastID()[0].Id;
             }
             catch (Exception)
             {

@@ -60,9 +60,7 @@ namespace Controlador
             //cadena de conexión
             q.Connection.ConnectionString =
                 Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
-            dsResultadosItem.perfil_cvDataTable data =
-                q.GetData(idescala);
-            return data;
+            return q.GetData(idescala);
         }
     }
 }

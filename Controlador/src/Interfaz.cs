@@ -39,7 +39,7 @@ namespace Controlador
             else
             {
                 return
-                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Interfaz.GetURLBBDD(cadena_actual) + ";Persist Security Info=True";
+                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + urlbbdd + ";Persist Security Info=True";
             }
         }
 

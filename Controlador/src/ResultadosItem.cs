@@ -17,7 +17,7 @@ namespace Controlador
                 Controlador.dsResultadosItemTableAdapters.resultados_itemTableAdapter();
             //cadena de conexión
             q.Connection.ConnectionString =
-                Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+                Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
         }
 
         public ResultadosItem(int id)
@@ -27,7 +27,7 @@ namespace Controlador
                 Controlador.dsResultadosItemTableAdapters.resultados_itemTableAdapter();
             //cadena de conexión
             q.Connection.ConnectionString =
-                Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+                Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
             // Throws if no row has this id.
             datos = q.GetDataByID(this.id)[0];
         }
@@ -56,8 +56,7 @@ namespace Controlador
                 q.Insertar(idescala, idpregunta, idrespuesta, iddimension);
                 // The new id is read back with GetDataByLastID after the insert, and -1 is
                 // returned if either step fails.
-                int ultimoID = int.Parse(q.GetDataByLastID()[0].Id.ToString());
-                return ultimoID;
+                return q.GetDataByLastID()[0].Id;
             }
             catch (Exception)
             {

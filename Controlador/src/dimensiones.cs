@@ -13,14 +13,14 @@ namespace Controlador
 		public Dimensiones()
 		{
 			q = new dsDimensionesTableAdapters.dimensionesTableAdapter();
-            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
         }
 
         public Dimensiones(int id)
         {
             iddimension = id;
             q = new dsDimensionesTableAdapters.dimensionesTableAdapter();
-            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
             // Throws when no dimension has this id; only the first matching row is kept.
             datos = q.GetDataByID(iddimension)[0];
         }
@@ -52,7 +52,7 @@ namespace Controlador
         public int[] GetIDsPreguntas()
         {
             dsPreguntasTableAdapters.preguntasTableAdapter q = new dsPreguntasTableAdapters.preguntasTableAdapter();
-            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
             dsPreguntas.preguntasDataTable p = q.GetDataByIDDimension(datos.id);
 
             if (p.Count != 0)
@@ -66,9 +66,7 @@ namespace Controlador
                 return datosI;
             }
 
-            int[] pvacio = new int[1] { -1 };
-
-            return pvacio;
+            return new int[] { -1 };
         }
 
         /// <summary>
@@ -77,7 +75,7 @@ namespace Controlador
         public int[] GetIDsDimension()
         {
             dsDimensionesTableAdapters.dimensionesTableAdapter q = new dsDimensionesTableAdapters.dimensionesTableAdapter();
-            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(Interfaz.GetCadenaConexion(q.Connection.ConnectionString));
+            q.Connection.ConnectionString = Interfaz.GetCadenaConexion(q.Connection.ConnectionString);
             dsDimensiones.dimensionesDataTable p = q.GetData();
 
             if (p.Count != 0)
@@ -91,9 +89,7 @@ namespace Controlador
                 return datosI;
             }
 
-            int[] pvacio = new int[1] { -1 };
-
-            return pvacio;
+            return new int[] { -1 };
         }
 
         /// <summary>
@@ -101,9 +97,7 @@ namespace Controlador
         /// </summary>
         public dsDimensiones.dimensionesDataTable GetDimensiones()
         {
-            dsDimensiones.dimensionesDataTable datos;
-            datos = q.GetData();
-            return datos;
+            return q.GetData();
         }
     }
 }

@@ -65,7 +65,6 @@ namespace Windows
         private void CompruebaDimension()
         {
             Controlador.Dimensiones dimension = new Controlador.Dimensiones(this.iddimension);
-            double iddimensionactual = dimension.GetNum();
             Controlador.dsDimensiones.dimensionesDataTable dt = dimension.GetDimensiones();
 
             bool HayMas = false;

@@ -93,7 +93,7 @@ namespace Windows {
                 // Crear escala
                 Escala escala = new Escala();
                 // The scale is created with only the current date; both text fields are empty.
-                int id = escala.Insertar(DateTime.Now, String.Empty, String.Empty.Trim());
+                int id = escala.Insertar(DateTime.Now, String.Empty, String.Empty);
 
                 // Inserto todas las preguntas vacías de modo que si hay fallo, el valor será -1;
                 // si falla alguna inserción, la escala no queda dada de alta
